@@ -1,0 +1,10 @@
+using UnityEngine;
+
+	/// <summary>
+	/// Starts at 1, so 0 matches neither gift nor wish.
+	/// </summary>
+	public enum GPGameRequestType
+	{
+			TYPE_GIFT = 1,
+			TYPE_WISH = 2
+	}

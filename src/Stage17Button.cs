@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Tapping steps the panel at panelPos in Stage17Manager.
+/// </summary>
+public class Stage17Button : MonoBehaviour
+{
+
+	public int panelPos;
+	public Stage17Manager stageManager;
+
+
+	private string rSeName = "se_ItemUse";
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	void OnMouseDown()
+	{
+		// Spawns the sound effect prefab before the step.
+		GameObject oj1 = Instantiate(Resources.Load(rSeName)) as GameObject;
+		stageManager.SetPanel(panelPos);
+	}
+}
