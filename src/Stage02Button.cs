@@ -23,8 +23,8 @@ public class Stage02Button : MonoBehaviour {
 		// A pushed button ignores clicks until Reset is called.
 		if( isPush == false){
 			this.gameObject.transform.positionTo( moveSpeed, pushPosition );
-			manager.PushButton( flagNum );
 			isPush = true;
+			manager.PushButton( flagNum );
 		}
 	}
 	
