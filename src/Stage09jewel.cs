@@ -53,14 +53,14 @@ public class Stage09jewel : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Stops the animation, returns to startPos, reopens the start button and closes the stop
-	/// window.
+	/// Stops the animation, returns to startPos and startRot, reopens the start button and closes the
+	/// stop window.
 	/// </summary>
 	public void Reset()
 	{
 		animation.Stop();
 		transform.localPosition = startPos;
-		transform.localPosition = startPos;
+		transform.localEulerAngles = startRot;
 		startButton.Reset();
 		isStopOK = false;
 	}
