@@ -63,7 +63,7 @@ namespace UnityEngine
 		public Vector2 position;
 	}
 
-	public enum TouchPhase { Began, Ended }
+	public enum TouchPhase { Began }
 	public enum KeyCode { C, Escape, Home, Menu }
 	public enum QueueMode { CompleteOthers }
 	public enum SystemLanguage { English, Japanese, Unknown }
