@@ -36,6 +36,7 @@ public class Stage04Panel : MonoBehaviour {
 				panel.SetActive( false );
 			}
 			panelFlag = 0;
+			stageManager.SetPanel( panelPos, panelFlag );
 		}
 	}
 }

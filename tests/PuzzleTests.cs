@@ -52,7 +52,10 @@ public class PuzzleTests : SceneTest
 		Assert.True(panels[0].panels[0].activeSelf);
 		Assert.False(items.itemInButton[1]);
 		Assert.Equal(99, items.GetButtonNow());
+		Tap(panels[0]);
 		Send(items.buttons[3], "OnClick"); Tap(panels[2]);
+		Assert.False(game.doorOpenOk);
+		Send(items.buttons[1], "OnClick"); Tap(panels[0]);
 		Assert.True(game.doorOpenOk);
 	}
 
