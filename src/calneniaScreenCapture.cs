@@ -15,7 +15,7 @@ public class calneniaScreenCapture : MonoBehaviour {
 		{
 			// captureSize is the supersize factor, multiplying the screen resolution of the saved
 			// image.
-			Application.CaptureScreenshot(Time.deltaTime.ToString() + ".png", captureSize);
+			Application.CaptureScreenshot(System.DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".png", captureSize);
 		}
 	}
 }

@@ -275,11 +275,15 @@ public class InterfaceTests : SceneTest
 		Assert.InRange(float.Parse(GameObject.Find("fps").GetComponent<GUIText>().text), 45, 55);
 		Assert.Equal(30, Application.targetFrameRate);
 		Assert.Equal(Screen.width + "x" + Screen.height, size.widthText.text + "x" + size.heightText.text);
-		var file = NoFile(0.02f + ".png");
+		Directory.CreateDirectory(Application.persistentDataPath);
+		int files = Directory.GetFiles(Application.persistentDataPath, "*.png").Length;
 		Input.keysUp.Add(KeyCode.C);
 		Application.LoadLevel("stage00");
 		Wait(0.02f);
-		Assert.True(File.Exists(file));
+		System.Threading.Thread.Sleep(5);
+		Input.keysUp.Add(KeyCode.C);
+		Wait(0.02f);
+		Assert.Equal(files + 2, Directory.GetFiles(Application.persistentDataPath, "*.png").Length);
 	}
 
 	[Fact]
