@@ -43,7 +43,7 @@ public class CalneniaCameraChange : MonoBehaviour {
 			RaycastHit hit;
 			hit = new RaycastHit();
  
-	        Ray ray = (UnityEngine.Camera.main).ScreenPointToRay(hitPoint);
+	        Ray ray = Camera.main != null ? Camera.main.ScreenPointToRay(hitPoint) : new Ray();
 	        
 	        if(Camera.main == null) {
 	             ray = Camera.current.ScreenPointToRay(hitPoint);

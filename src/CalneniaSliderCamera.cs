@@ -30,6 +30,6 @@ public class CalneniaSliderCamera : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// On a 640-pixel-wide screen this is 4, so a 4-pixel drag turns the camera 1 degree.
-		screenAjust = 2 * (Screen.width / 320);
+		screenAjust = 2 * (Screen.width / 320f);
 	}
 }
