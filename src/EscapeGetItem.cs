@@ -27,7 +27,7 @@ public class EscapeGetItem : MonoBehaviour {
 	/// </summary>
 	public void GetItem(){
 		if( isGet == false ){
-			GameObject se = Instantiate( Resources.Load( rSeName ) ) as GameObject;
+			Instantiate( Resources.Load( rSeName ) );
 			manager.GetItemInGame( itemNum );
 			isGet = true;
 			this.gameObject.SetActive( false );

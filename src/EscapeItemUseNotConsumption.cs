@@ -31,7 +31,7 @@ public class EscapeItemUseNotConsumption : MonoBehaviour {
 		//選択しているアイテムを取り出す
 		//値で比較して条件を満たしていたらまだ使用していない場合だけSendMessageで使用
 		if( isUsed == false && itemNum == manager.GetButtonNow() ){
-			GameObject se = Instantiate( Resources.Load( rSeName ) ) as GameObject;
+			Instantiate( Resources.Load( rSeName ) );
 			targetObj.SendMessage( targetMessage );
 			// Shrinks the slot icon and clears the selection but leaves the item flagged as held.
 			manager.UseItemNotConsumption( itemNum );

@@ -23,14 +23,14 @@ public class Stage04Panel : MonoBehaviour {
 	void OnMouseDown(){
 		// An empty panel accepts only item slots 1 to 3, which double as the panel's number.
 		if( panelFlag == 0 && itemManager.GetButtonNow() > 0 && itemManager.GetButtonNow() < 4 ){
-			GameObject se = Instantiate( Resources.Load( rSeName ) ) as GameObject;
+			Instantiate( Resources.Load( rSeName ) );
 			panelFlag = itemManager.GetButtonNow();
 			stageManager.SetPanel( panelPos, panelFlag );
 			itemManager.UseItem( itemManager.GetButtonNow() );
 			// Slot numbers are one-based, so slot 1 shows the first panel model.
 			panels[panelFlag-1].SetActive( true );
 		}else if( panelFlag != 0 ){
-			GameObject se = Instantiate( Resources.Load( rGetSeName ) ) as GameObject;
+			Instantiate( Resources.Load( rGetSeName ) );
 			itemManager.GetItemInGame( panelFlag );
 			foreach( GameObject panel in panels ){
 				panel.SetActive( false );

@@ -23,7 +23,7 @@ public class Stage06Pillar : MonoBehaviour {
 	
 	void OnMouseDown(){
 		if( rotOk == true ){
-			GameObject se = Instantiate( Resources.Load( rSeName ) ) as GameObject;
+			Instantiate( Resources.Load( rSeName ) );
 			// Each click turns the pillar a further 90 degrees.
 			pillar.transform.eulerAnglesTo( rotTime, new Vector3( 0, ( pillar.transform.eulerAngles.y + (9.0f*10) ), 0 ) );
 			rotOk = false;

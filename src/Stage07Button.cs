@@ -24,7 +24,7 @@ public class Stage07Button : MonoBehaviour {
 	
 	void OnMouseDown(){
 		if( rotOk == true ){
-			GameObject se = Instantiate( Resources.Load( rSeName ) ) as GameObject;
+			Instantiate( Resources.Load( rSeName ) );
 			pillar.transform.localPositionTo( rotTime, movePos );
 			// Never set back to true, so each button works only once.
 			rotOk = false;

@@ -24,7 +24,7 @@ public class Stage08Button : MonoBehaviour {
 	
 	void OnMouseDown(){
 		if( rotOk == true ){
-			GameObject se = Instantiate( Resources.Load( rSeName ) ) as GameObject;
+			Instantiate( Resources.Load( rSeName ) );
 			pillar.transform.localPositionTo( rotTime, movePos );
 			// Stays false after the press; only Reset re-enables clicks, once the return move
 			// finishes.

@@ -33,7 +33,7 @@ public class Stage09ButtonStart : MonoBehaviour {
 		if(isTapOk)
 		{
 			// Spawns the sound effect prefab from Resources each tap.
-			GameObject oj1 = Instantiate(Resources.Load(rSeName)) as GameObject;
+			Instantiate(Resources.Load(rSeName));
 
 			pillar.transform.localPositionTo(rotTime, movePos, false);
 

@@ -32,7 +32,7 @@ public class Stage09ButtonStop : MonoBehaviour {
 		// dropped.
 		if(rotOk)
 		{
-			GameObject oj1 = Instantiate(Resources.Load(rSeName)) as GameObject;
+			Instantiate(Resources.Load(rSeName));
 			pillar.transform.localPositionTo(rotTime, movePos, false);
 			rotOk = false;
 			if(jewel != null)

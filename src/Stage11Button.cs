@@ -22,7 +22,7 @@ public class Stage11Button : MonoBehaviour {
 	void OnMouseDown()
 	{
 		// Spawns the sound effect prefab before passing on the press.
-		GameObject oj1 = Instantiate(Resources.Load(rSeName)) as GameObject;
+		Instantiate(Resources.Load(rSeName));
 		stageManager.SetPanel(panelPos);
 	}
 }

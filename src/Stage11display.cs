@@ -39,7 +39,7 @@ public class Stage11display : MonoBehaviour {
 		// Only the first tap starts it; nothing shown sets isAnimOn back to false.
 		if(!isAnimOn)
 		{
-			GameObject oj1 = Instantiate(Resources.Load(rSeName)) as GameObject;
+			Instantiate(Resources.Load(rSeName));
 			display.SetActive(true);
 			isAnimOn = true;
 		}

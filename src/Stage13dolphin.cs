@@ -43,8 +43,8 @@ public class Stage13dolphin : MonoBehaviour
 	/// </summary>
 	public void EffectOn()
 	{
-		GameObject oj1 = Instantiate(Resources.Load(rSeName)) as GameObject;
-		oj1.transform.position = transform.position;
+		GameObject se = Instantiate(Resources.Load(rSeName)) as GameObject;
+		se.transform.position = transform.position;
 
 		splashEff.SetActive(true);
 	}

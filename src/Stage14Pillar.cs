@@ -33,7 +33,7 @@ public class Stage14Pillar : MonoBehaviour
 		// Taps during the 0.25 s turn are ignored.
 		if(rotOk)
 		{
-			GameObject oj1 = Instantiate(Resources.Load(rSeName)) as GameObject;
+			Instantiate(Resources.Load(rSeName));
 
 			// Adds 90 to the current y angle, so each tap is one more quarter turn.
 			pillar.transform.eulerAnglesTo(rotTime, new Vector3(0f,pillar.transform.eulerAngles.y + 90f,0f), false);

@@ -24,7 +24,7 @@ public class Stage16Button : MonoBehaviour
 	void OnMouseDown()
 	{
 		// Spawns the sound effect prefab before the step.
-		GameObject oj1 = Instantiate(Resources.Load(rSeName)) as GameObject;
+		Instantiate(Resources.Load(rSeName));
 		stageManager.SetPanel(panelPos);
 	}
 }

@@ -25,7 +25,7 @@ public class Stage17Button : MonoBehaviour
 	void OnMouseDown()
 	{
 		// Spawns the sound effect prefab before the step.
-		GameObject oj1 = Instantiate(Resources.Load(rSeName)) as GameObject;
+		Instantiate(Resources.Load(rSeName));
 		stageManager.SetPanel(panelPos);
 	}
 }

@@ -43,7 +43,7 @@ public class Stage19Manager : MonoBehaviour
 	/// </summary>
 	public void WallDestroy()
 	{
-		GameObject oj1 = Instantiate(Resources.Load(rSeName)) as GameObject;
+		Instantiate(Resources.Load(rSeName));
 		bonbe.SetActive(false);
 		wallNormal.SetActive(false);
 		wallDestroy.SetActive(true);
