@@ -16,7 +16,7 @@ public class CalneniaCameraChange : MonoBehaviour {
 	void Start () {
 		GameObject cameraObj = GameObject.Find("Main Camera");
 		// Requires an object named "Main Camera" carrying EscapeCameraControl.
-		mainCamera = (EscapeCameraControl)cameraObj.GetComponent("EscapeCameraControl");
+		mainCamera = cameraObj.GetComponent<EscapeCameraControl>();
 		
 	}
 	
@@ -41,7 +41,6 @@ public class CalneniaCameraChange : MonoBehaviour {
         if(touch.phase == TouchPhase.Began) {
 			var hitPoint = touch.position;
 			RaycastHit hit;
-			hit = new RaycastHit();
  
 	        Ray ray = Camera.main != null ? Camera.main.ScreenPointToRay(hitPoint) : new Ray();
 	        

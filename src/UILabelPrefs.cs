@@ -7,7 +7,7 @@ public class UILabelPrefs : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		label = this.gameObject.GetComponent("UILabel") as UILabel;
+		label = this.gameObject.GetComponent<UILabel>();
 		Reset();
 	}
 	

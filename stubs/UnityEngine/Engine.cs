@@ -93,7 +93,6 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() where T : class { return components.OfType<T>().FirstOrDefault(); }
-		public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
 
 		/// <summary>Calls the method on every component that has it, public or not.</summary>
 		public void SendMessage(string methodName) { Send(methodName); }
