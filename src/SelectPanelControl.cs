@@ -41,7 +41,7 @@ public class SelectPanelControl : MonoBehaviour {
 			effObj.SetActive( false );
 		}
 		
-		base.name = charaFlag.ToString( "00" );
+		name = charaFlag.ToString( "00" );
 	}
 	
 	void OnClick(){

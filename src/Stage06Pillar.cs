@@ -25,7 +25,7 @@ public class Stage06Pillar : MonoBehaviour {
 		if( rotOk == true ){
 			Instantiate( Resources.Load( rSeName ) );
 			// Each click turns the pillar a further 90 degrees.
-			pillar.transform.eulerAnglesTo( rotTime, new Vector3( 0, ( pillar.transform.eulerAngles.y + (9.0f*10) ), 0 ) );
+			pillar.transform.eulerAnglesTo( rotTime, new Vector3( 0, ( pillar.transform.eulerAngles.y + 90f ), 0 ) );
 			rotOk = false;
 			StartCoroutine( RotAfter() );
 		}
