@@ -14,9 +14,8 @@ public class calneniaResultVoice : MonoBehaviour {
 		language = Application.systemLanguage.ToString();
 		
 		// The Java Locale language replaces the systemLanguage value read above.
-		AndroidJavaClass  JC = new AndroidJavaClass ("java/util/Locale");
-        AndroidJavaObject JO = JC.CallStatic<AndroidJavaObject>("getDefault");
-        language = JO.Call<string>("getLanguage");
+		AndroidJavaObject localeObj = new AndroidJavaClass("java/util/Locale").CallStatic<AndroidJavaObject>("getDefault");
+		language = localeObj.Call<string>("getLanguage");
 		// Locale gives a code such as "ja"; mapping it to "Japanese" lets the checks below use one
 		// spelling.
 		if(language == "ja")
